@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SQLite;
-using DevExpress.XtraBars;
 using RichTextBoxPrintCtrl;
 using MetroFramework.Forms;
 using ObreZa.com.obreza;

@@ -1,14 +1,9 @@
-using ObreZa.Forms.About;
 using System;
 using System.Globalization;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using MetroFramework;
-using ObreZa.Forms;
-using ObreZa.Forms.PlaylistForms;
-using ObreZa.Forms.Export;
-using ObreZa.Forms.Import;
 using System.Resources;
 using System.Collections;
 

@@ -1,8 +1,5 @@
-using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraPrinting;
 
 namespace ObreZa
 {

@@ -6,7 +6,6 @@ using System.Data;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using DevExpress.XtraGrid.Columns;
 using MetroFramework.Controls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -23,7 +22,7 @@ namespace ObreZa
         private SQLiteConnection conn = new SQLiteConnection();
         /// <summary>
         /// This is the working directory when the object is created. The database path is built
-        /// from it, so the file has to sit in db\db081017.s3db under the directory the process was
+        /// from it, so the file has to sit in db/db081017.s3db under the directory the process was
         /// started from.
         /// </summary>
         private string qq = System.Environment.CurrentDirectory;
@@ -44,7 +43,7 @@ namespace ObreZa
             {
                 // Open() is unconditional, so the connection must be closed on entry. Every method
                 // closes it in finally to keep that true.
-                conn.ConnectionString = "Data Source=" + qq + @"\db\db081017.s3db;";
+                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(qq, "db", "db081017.s3db") + ";";
                 conn.Open();
                 SQLiteDataAdapter da = new SQLiteDataAdapter();
                 da.SelectCommand = new SQLiteCommand(sqlkomut, conn);
@@ -76,7 +75,7 @@ namespace ObreZa
         {
             try
             {
-                conn.ConnectionString = "Data Source=" + qq + @"\db\db081017.s3db;";
+                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(qq, "db", "db081017.s3db") + ";";
                 if (conn.State == ConnectionState.Closed)
                 {
                     conn.Open();
@@ -122,7 +121,7 @@ namespace ObreZa
         {
             try
             {
-                conn.ConnectionString = "Data Source=" + qq + @"\db\db081017.s3db;";
+                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(qq, "db", "db081017.s3db") + ";";
                 conn.Open();
                 SQLiteDataAdapter da = new SQLiteDataAdapter();
                 komut.Connection = conn;
