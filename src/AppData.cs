@@ -1,0 +1,6 @@
+namespace ObreZa
+{
+    class AppData : System.Data.DataSet
+    {
+    }
+}
