@@ -1,4 +1,3 @@
-using ObreZa.Main;
 using DevExpress.XtraEditors;
 using MetroFramework.Forms;
 using System;
@@ -47,7 +46,7 @@ namespace ObreZa
             FormBorderStyle = FormBorderStyle.None;
             // Load resets _dil to the current language and records the starting index, which the
             // other branch of the warning restores.
-            _dil = InAppLogin._lang;
+            _dil = LoginPage._lang;
             _cmbBoxSelectedIndex = comboBox_language.SelectedIndex;
         }
 
@@ -73,7 +72,7 @@ namespace ObreZa
 
             // _dil differs only if the selection changed since Load. In that case the dialog stays
             // open after saving the language; otherwise it closes with OK.
-            if (_dil != InAppLogin._lang)
+            if (_dil != LoginPage._lang)
             {
                 if (MessageBox.Show(_dilDegisimUyarisi, "ObreZa", MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK)
                 {
@@ -114,7 +113,7 @@ namespace ObreZa
         private void getLanguage()
         {
             // An unknown or empty language code falls back to index 0, English.
-            switch (InAppLogin._lang)
+            switch (LoginPage._lang)
             {
                 case "en-US": comboBox_language.SelectedIndex = 0;
                     break;

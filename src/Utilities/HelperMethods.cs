@@ -1,17 +1,17 @@
 using System.Data;
+using System.Linq;
 
 namespace ObreZa.Utilities
 {
     internal class HelperMethods
     {
         /// <summary>
-        /// Encoding through a single-byte code page folds accented Latin letters to plain ones, and
-        /// characters it cannot hold come back replaced. Null text throws.
+        /// Decomposing the text and dropping the combining marks folds accented Latin letters to
+        /// plain ones, the same on every runtime. Null text throws.
         /// </summary>
         public static string RemoveDiacritics(string text)
         {
-            var bytes = System.Text.Encoding.GetEncoding("ISO-8859-8").GetBytes(text);
-            return System.Text.Encoding.UTF8.GetString(bytes);
+            return new string(text.Normalize(System.Text.NormalizationForm.FormD).Where(c => System.Globalization.CharUnicodeInfo.GetUnicodeCategory(c) != System.Globalization.UnicodeCategory.NonSpacingMark).ToArray());
         }
 
         /// <summary>

@@ -14,6 +14,13 @@ using Xunit;
 /// <summary>Shared test setup: a fresh database, the English texts, message boxes and the stub server.</summary>
 static class TestEnv
 {
+    static TestEnv()
+    {
+        // The test host runs from the SDK's folder, where Language looks for data.xml and the language files.
+        foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".resources") || f.EndsWith("data.xml")))
+            File.Copy(file, Path.Combine(Application.StartupPath, Path.GetFileName(file)), true);
+    }
+
     /// <summary>A fresh working directory with the database made from the shipped schema, as the start makes it.</summary>
     public static void NewDatabase()
     {
@@ -57,6 +64,12 @@ static class TestEnv
     {
         using (var client = new WebClient())
             return client.UploadString(ConfigurationManager.AppSettings["ServiceUrl"] + path, body);
+    }
+
+    /// <summary>Reads a private field of the program's code, such as a form's control.</summary>
+    public static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 
     /// <summary>Calls a private member of the program's code, as its own event handlers do.</summary>
