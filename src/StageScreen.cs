@@ -402,7 +402,7 @@ namespace ObreZa
             if (stageSizeholder < 46)
             {
                 richTextBoxPrintCtrl1.Font = new Font(richTextBoxPrintCtrl1.Font.FontFamily, stageSizeholder += 1f);
-                richTextBoxPrintCtrl2.Font = new Font(richTextBoxPrintCtrl1.Font.FontFamily, stageSizeholder += 1f);
+                richTextBoxPrintCtrl2.Font = new Font(richTextBoxPrintCtrl1.Font.FontFamily, stageSizeholder);
                
                 ScanChordsBuyutKucult();
                
@@ -415,7 +415,7 @@ namespace ObreZa
             if (stageSizeholder > 4)
             {
                 richTextBoxPrintCtrl1.Font = new Font(richTextBoxPrintCtrl1.Font.FontFamily, stageSizeholder -= 1f);
-                richTextBoxPrintCtrl2.Font = new Font(richTextBoxPrintCtrl1.Font.FontFamily, stageSizeholder -= 1f);
+                richTextBoxPrintCtrl2.Font = new Font(richTextBoxPrintCtrl1.Font.FontFamily, stageSizeholder);
                 
                 ScanChordsBuyutKucult();
             }
