@@ -91,7 +91,7 @@ namespace ObreZa
 					// The timer starts before the browser opens. tknQuery is then polled every
 					// 2000 ms until loginControl accepts the reply.
 					timer1.Start();
-					System.Diagnostics.Process.Start("https://obreza.example/web_login_v3?tokencc=" + tokenstring + "&device=" + Environment.MachineName);
+					openUrl("https://obreza.example/web_login_v3?tokencc=" + tokenstring + "&device=" + Environment.MachineName);
 				}
 				else
 				{
@@ -132,7 +132,7 @@ namespace ObreZa
 				else
 				{
 					timer1.Start();
-					System.Diagnostics.Process.Start("http://obreza.example/web_login_v2?tokencc=" + tokenstring + "?" + Environment.MachineName);
+					openUrl("http://obreza.example/web_login_v2?tokencc=" + tokenstring + "?" + Environment.MachineName);
 				}
 			}
 			else
@@ -151,7 +151,8 @@ namespace ObreZa
 			bool sync = threadSyncMethod();
 			
 			frm1 = new Form1();
-			this.Hide();
+			// Hide runs on the login form's own thread; from the autoLogin thread it never returns under Mono.
+			this.Invoke(new MethodInvoker(this.Hide));
 			this.Visible = false;
 			frm1.SYNC_STATUS = sync;
 			// Closing the main form ends the whole process, so this login form never becomes
@@ -185,12 +186,21 @@ namespace ObreZa
         {
             if (Session.internetKontrol())
             {
-                System.Diagnostics.Process.Start("http://obreza.example/web_login_v2?tokencc=" + tokenstring + "?" + Environment.MachineName);
+                openUrl("http://obreza.example/web_login_v2?tokencc=" + tokenstring + "?" + Environment.MachineName);
             }
             else
             {
                 MessageBox.Show(messageNoInternet);
             }
+        }
+
+        private static void openUrl(string url)
+        {
+            // Mono on Linux cannot start a URL by itself: xdg-open opens it in the browser there.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", url);
+            else
+                Process.Start(url);
         }
 
         private void btnLogout_Click(object sender, EventArgs e)
