@@ -59,6 +59,7 @@ public class SongTests
     public void StageScreen_TransposesEveryPageAndZoomsBothAlike()
     {
         TestEnv.NewDatabase();
+        UserInfo.user_db = 0;
         using (var stage = new StageScreen(null)
         {
             settingsColourChordStage = "Yellow", settingsColourTextStage = "White",
@@ -67,6 +68,8 @@ public class SongTests
         })
         {
             stage.Show();
+            // A demo account cannot turn pages.
+            Assert.False(TestEnv.Field<Control>(stage, "btnPageRIGHT").Enabled);
             TestEnv.Call(stage, "btnTransposeUp_Click", null, null);
             Assert.Equal("A#m C# D#\nSmoke on the water", stage.richTextBoxPrintCtrl1.Text);
             Assert.Equal("Fm\nfire in the sky", stage.richTextBoxPrintCtrl2.Text);

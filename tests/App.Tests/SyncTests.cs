@@ -78,6 +78,12 @@ public class SyncTests
         Assert.Equal("[]", ws.veriCekSong(1, "", "2017 - 05 - 22 00:00:00"));
         Assert.Equal(11, sql.countSongTable());
         Assert.Empty(column("select timestamp from sync_time"));
+
+        // The count check finds the mismatch and sends the full state: ten are taken over, one is past the limit.
+        var check = new Synchro();
+        Assert.False(check.sayiKontrolu());
+        Assert.Single(check.listEsitlenmemisDegerler);
+        Assert.Equal(10, serverLive<SongInfoSync>(ws.veriCekSong(1, "", "2017 - 05 - 22 00:00:00"), s => s.ifdel, s => s.title).Count());
     }
 
     [Fact]
