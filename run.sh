@@ -17,7 +17,7 @@ server() {
 }
 
 # Without a display the program runs under Xvfb.
-display() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
+display() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" "$@"; fi; }
 
 case "${1:-start}" in
     start)

@@ -36,6 +36,11 @@ public class LogoutTests
         sql.sqlKomutExecute("insert into userlogin (id, username, useremail, token, user_pr, user_db, user_exp) values (1, 'demo', 'demo@example.com', 't', 0, 0, 'DEMO')", "test");
         sql.sqlKomutExecute("INSERT OR REPLACE INTO userlogin (id, username, token, user_pr, session) values ('-1', ' rrm','rrm', '-1', '1')", "test");
 
+        // Forms that earlier tests left open in this test host would share the texts searched for below.
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+            open.Dispose();
+        Application.DoEvents();
+
         // The program itself, started in this working directory: the marker logs it in to the main window.
         var app = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App.exe") + "\"")
             { WorkingDirectory = Environment.CurrentDirectory, UseShellExecute = false });
