@@ -141,7 +141,7 @@ namespace ObreZa
             catch (Exception ex)
             {
                 MessageBox.Show("If you keep getting this error, please contact ObreZa support\nError: " + ex.Message);
-                dt.Rows.Clear();
+                dt = null;
                 ws.clientException(UserInfo.user_id, functionName + "\n" + ex.Message, "WinDesktop");
                 return null;
             }
@@ -162,8 +162,9 @@ namespace ObreZa
 
 
         /// <summary>
-        /// Inserts a live song and returns the new rowid from SQLite. title must not be null,
-        /// because Trim() runs before the try block and its exception reaches the caller.
+        /// Inserts a live song and returns the new rowid from SQLite, or null when the insert fails.
+        /// title must not be null, because Trim() runs before the try block and its exception
+        /// reaches the caller.
         /// </summary>
         public object sarkiADD(string title, string artist, string genre, string tempo, string tuning, string timesign, string additional, string text1, string text2, string text3, string text4, string text5, string text6, string timestamp, int ifshare, int frompool, int fontsize)
         {
@@ -203,16 +204,16 @@ namespace ObreZa
             catch (SQLiteException sqlex)
             {
                 MessageBox.Show("Err: SQLExcIslemYap. \n" + sqlex.Message, "ObreZa");
-                dt.Rows.Clear();
+                dt = null;
                 ws.clientException(UserInfo.user_id, "SarkiAdd\n" + sqlex.Message + "\n " + sqlSongAdd, "WinDesktop");
-                return dt;
+                return null;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("If you keep getting this error, please contact ObreZa support\nError: " + ex.Message);
-                dt.Rows.Clear();
+                dt = null;
                 ws.clientException(UserInfo.user_id, "SarkiAdd\n" + ex.Message, "WinDesktop");
-                return dt;
+                return null;
             }
             finally
             {
@@ -289,7 +290,7 @@ namespace ObreZa
             int sarkiAdedi = 0;
             System.Collections.ArrayList sarkiADlari = new System.Collections.ArrayList();
             DataTable dtCiftler = islemYap("SELECT title, COUNT(title) AS CIFTLER FROM song GROUP BY title HAVING(COUNT(title) > 1)", "sqlCiftKayıtBulma");
-            if (dtCiftler.Rows.Count > 0)
+            if (dtCiftler != null && dtCiftler.Rows.Count > 0)
             {
                 foreach (DataRow dr in dtCiftler.Rows)
                 {
@@ -415,7 +416,7 @@ namespace ObreZa
                 da.Fill(ds, "employee");
                 return ds.Tables["employee"];
             }
-            catch (SqlException ex)
+            catch (SQLiteException ex)
             {
                 ws.clientException(UserInfo.user_id, "getSyncTime \n" + ex.Message, "WinDesktop");
                 MessageBox.Show("Error: sqlGetTimeStamp ()" + ex.Message);
@@ -461,7 +462,7 @@ namespace ObreZa
                     firstLaunch = false;
                 }
             }
-            catch (SqlException ex)
+            catch (Exception ex)
             {
                 ws.clientException(UserInfo.user_id, "checkDemoSongs \n" + ex.Message, "WinDesktop");
                 MessageBox.Show("Error: sqlGetTimeStamp ()" + ex.Message);

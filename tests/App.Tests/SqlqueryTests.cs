@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using ObreZa;
 using Xunit;
 
@@ -51,5 +52,30 @@ public class SqlqueryTests
         sql.sqlKomutExecute("insert into playlist (playlist, timestamp) values ('Live', '')", "test");
         sql.sqlKomutExecute("insert or replace into playlist (playlist, timestamp) values ('Live', 'x')", "test");
         Assert.Equal(1, sql.countPlaylists());
+    }
+
+    [Fact]
+    public void Failed_reads_and_inserts_are_shown_and_give_no_result()
+    {
+        TestEnv.NewDatabase();
+        var setup = new Sqlquery();
+        setup.sqlKomutExecute("delete from settings", "test");
+        setup.sqlKomutExecute("drop table sync_time", "test");
+        setup.sqlKomutExecute("drop table song", "test");
+        // No query has filled this one's result table yet.
+        var sql = new Sqlquery();
+        DataTable time = null;
+        object id = 0;
+
+        var messages = TestEnv.Run(() =>
+        {
+            time = sql.getSyncTime();
+            sql.checkDemoSongs();
+            id = add(sql, "Intro", "Am");
+        });
+
+        Assert.Null(time);
+        Assert.Null(id);
+        Assert.Equal(3, messages.Count);
     }
 }
