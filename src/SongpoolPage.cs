@@ -116,14 +116,15 @@ namespace ObreZa
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (_listSongInfo == null)
+            // _index may be left from an earlier search, so a song of this list must be chosen.
+            if (_listSongInfo == null || listView1.SelectedItems.Count == 0)
             {
                 MessageBox.Show(messageChooseSong);
                 return;
             }
 
+            // sarkiADD binds its values as parameters, so the texts are saved as they are.
             string yeniSarkiIsmi = _listSongInfo[_index].title;
-            yeniSarkiIsmi = yeniSarkiIsmi.Replace("'", "''");
 
             if (_conn.countSongTable() >= userSongsCount.allowedSongCount)
             {
@@ -146,17 +147,17 @@ namespace ObreZa
                     else
                     {
                         _conn.sarkiADD(yeniSarki,
-                           _listSongInfo[_index].artist.Replace("'", "''"),
-                           _listSongInfo[_index].genre.Replace("'", "''"),
-                           _listSongInfo[_index].tempo.Replace("'", "''"),
-                           _listSongInfo[_index].tuning.Replace("'", "''"),
-                           _listSongInfo[_index].timesign.Replace("'", "''"), "",
-                           _listSongInfo[_index].text1.Replace("'", "''"),
-                           _listSongInfo[_index].text2.Replace("'", "''"),
-                           _listSongInfo[_index].text3.Replace("'", "''"),
-                           _listSongInfo[_index].text4.Replace("'", "''"),
-                           _listSongInfo[_index].text5.Replace("'", "''"),
-                           _listSongInfo[_index].text6.Replace("'", "''"),
+                           _listSongInfo[_index].artist,
+                           _listSongInfo[_index].genre,
+                           _listSongInfo[_index].tempo,
+                           _listSongInfo[_index].tuning,
+                           _listSongInfo[_index].timesign, "",
+                           _listSongInfo[_index].text1,
+                           _listSongInfo[_index].text2,
+                           _listSongInfo[_index].text3,
+                           _listSongInfo[_index].text4,
+                           _listSongInfo[_index].text5,
+                           _listSongInfo[_index].text6,
                            CC_Time.CC_TS, -1, 1, 12);
                         sarkiIsimleri.Add(yeniSarki);
                         lbl_Info.Text = message_saved2 + yeniSarki;
@@ -258,6 +259,7 @@ namespace ObreZa
                 {
                     this.listView1.Focus();
                 }
+                fmStage.Dispose();
             }
             catch (NullReferenceException)
             {

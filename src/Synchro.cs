@@ -426,6 +426,7 @@ namespace ObreZa
             }
             catch (Exception e)
             {
+                syncState = false;
                 MessageBox.Show("ERR: Windows - func: seknronCalis() \n" + e.Message);
                 ws.clientException(_userid, e.ToString(), "Win Desktop");
                 return false;
@@ -510,12 +511,11 @@ namespace ObreZa
 
             }
             sqlKomutText = "INSERT OR REPLACE INTO pl_song(IDNo, title, plname, seqno, ifdel, pltimestamp) VALUES " + plsongsb;
-            // syncState is overwritten by the next command, so it ends up holding the result of
-            // the DELETE.
-            syncState = _conn.sqlKomutExecute(sqlKomutText, "plSongCek 1");
+            // syncState keeps a failure of either command.
+            syncState &= _conn.sqlKomutExecute(sqlKomutText, "plSongCek 1");
             //delete item.
             sqlKomutText = "DELETE FROM pl_song WHERE ifdel = -1 AND pltimestamp = '" + restoreTime + "'";
-            syncState = _conn.sqlKomutExecute(sqlKomutText, "plSongCek 2");
+            syncState &= _conn.sqlKomutExecute(sqlKomutText, "plSongCek 2");
         }
 
         private void songTableContentWrite()
@@ -568,10 +568,10 @@ namespace ObreZa
             // just written with ifdelsong -1 and that stamp.
             sqlKomutText = "INSERT OR REPLACE INTO song (ifdelsong, title, artist, genre, timesign, tempo, tuning, additional, text1, text2, text3, text4, text5, text6, timestamp, ifshare, frompool) VALUES "
                                 + songsb;
-            syncState = _conn.sqlKomutExecute(sqlKomutText, "songTableContentWrite 1");
+            syncState &= _conn.sqlKomutExecute(sqlKomutText, "songTableContentWrite 1");
             //delete item.
             sqlKomutText = "DELETE FROM song WHERE ifdelsong = -1 AND timestamp = '" + restoreTime + "'";
-            syncState = _conn.sqlKomutExecute(sqlKomutText, "songTableContentWrite 2");
+            syncState &= _conn.sqlKomutExecute(sqlKomutText, "songTableContentWrite 2");
         }
 
         public void insertSongToWS()
@@ -636,8 +636,6 @@ namespace ObreZa
                     _conn.sqlKomutExecute("delete from song where ifdelsong = -1", "insertSongToWs 2");
                     _conn.sqlKomutExecute("delete from playlist where ifdelpl = -1", "insertSongToWs 3");
                     _conn.sqlKomutExecute("delete from pl_song where ifdel = -1", "insertSongToWs 4");
-
-                    syncState = true;
                 }
                 else
                 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
@@ -87,10 +88,37 @@ public class SyncTests
     }
 
     [Fact]
+    public void Sync_window_asks_to_try_again_when_the_service_fails_during_the_sync()
+    {
+        start();
+        var window = new Synchro();
+        window.Show();
+        // The network fails after the window found the service.
+        IWebProxy proxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new UnansweredProxy();
+        try
+        {
+            TestEnv.Run(() =>
+            {
+                TestEnv.Call(window, "btn_1_Click", null, null);
+                for (var close = TestEnv.Field<Control>(window, "metroTile1"); !close.Enabled; Thread.Sleep(10))
+                    Application.DoEvents();
+            });
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = proxy;
+        }
+        Assert.Equal(Language.hashLanguages["sync_M7"].ToString(), TestEnv.Field<Control>(window, "label1").Text);
+        TestEnv.Call(window, "metroTile1_Click", null, null);
+        Assert.Equal(DialogResult.Cancel, window.DialogResult);
+    }
+
+    [Fact]
     public void Song_pool_searches_saves_with_a_suffix_and_stops_at_the_demo_limit()
     {
         start();
-        TestEnv.Server("seedPool", "songs=" + Uri.EscapeDataString("[{\"title\":\"Amazing Grace\",\"artist\":\"John Newton\",\"username\":\"alice\",\"text1\":\"G   C\\nAmazing grace\"}]"));
+        TestEnv.Server("seedPool", "songs=" + Uri.EscapeDataString("[{\"title\":\"Amazing Grace\",\"artist\":\"John Newton\",\"username\":\"alice\",\"text1\":\"G   C\\nAmazing grace\"},{\"title\":\"Grace Kelly\",\"artist\":\"Mika\"}]"));
         var sql = new Sqlquery();
         sql.sarkiADD("Amazing Grace", "", "", "", "", "", "", "C", "", "", "", "", "", "2019-01-01 00:00:00", 0, 0, 12);
         CC_Time.CC_TS = "2020-01-01 00:00:00";
@@ -105,6 +133,11 @@ public class SyncTests
         Assert.Empty(TestEnv.Run(() => TestEnv.Call(page, "btnSearch_Click", null, null)));
         Assert.Equal(new[] { "1 - Amazing Grace", "John Newton", "", "alice", "0", "0" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 
+        // A row chosen in an earlier, longer list does not count in the new one.
+        list.Items[1].Selected = true;
+        title.Text = "amazing";
+        Assert.Empty(TestEnv.Run(() => TestEnv.Call(page, "btnSearch_Click", null, null)));
+        Assert.Equal(new[] { Language.hashLanguages["SEARCH_messageChooseSong"].ToString() }, TestEnv.Run(() => TestEnv.Call(page, "btnSave_Click", null, null)));
         list.Items[0].Selected = true;
         Assert.Empty(TestEnv.Run(() => TestEnv.Call(page, "btnSave_Click", null, null)));
         Assert.Equal(new object[] { "Amazing Grace", "Amazing Grace - 1" }, column("select title from song"));
@@ -146,4 +179,12 @@ public class SyncTests
         Assert.Equal(send("feedback_M4"), TestEnv.Run(() => TestEnv.Call(form, "btn_send_Click", null, null)));
         Assert.True(form.IsDisposed);
     }
+}
+
+/// <summary>Sends every web call to a proxy address where nothing answers.</summary>
+class UnansweredProxy : IWebProxy
+{
+    public ICredentials Credentials { get; set; }
+    public Uri GetProxy(Uri destination) => new Uri("http://127.0.0.1:9/");
+    public bool IsBypassed(Uri host) => false;
 }
