@@ -77,14 +77,18 @@ namespace ObreZa
                 if (_dtNextSelectedRow < _plContentCount)
                     nextTitle = _dt.Rows[_dtNextSelectedRow]["title"].ToString();
                 
-                title = _dt.Rows[_dtSelectedRow]["title"].ToString();
-                text1 = _dt.Rows[_dtSelectedRow]["text1"].ToString();
-                text2 = _dt.Rows[_dtSelectedRow]["text2"].ToString();
-                text3 = _dt.Rows[_dtSelectedRow]["text3"].ToString();
-                text4 = _dt.Rows[_dtSelectedRow]["text4"].ToString();
-                text5 = _dt.Rows[_dtSelectedRow]["text5"].ToString();
-                text6 = _dt.Rows[_dtSelectedRow]["text6"].ToString();
-                additional = _dt.Rows[_dtSelectedRow]["additional"].ToString();
+                // A playlist without live songs opens with empty pages.
+                if (_plContentCount > 0)
+                {
+                    title = _dt.Rows[_dtSelectedRow]["title"].ToString();
+                    text1 = _dt.Rows[_dtSelectedRow]["text1"].ToString();
+                    text2 = _dt.Rows[_dtSelectedRow]["text2"].ToString();
+                    text3 = _dt.Rows[_dtSelectedRow]["text3"].ToString();
+                    text4 = _dt.Rows[_dtSelectedRow]["text4"].ToString();
+                    text5 = _dt.Rows[_dtSelectedRow]["text5"].ToString();
+                    text6 = _dt.Rows[_dtSelectedRow]["text6"].ToString();
+                    additional = _dt.Rows[_dtSelectedRow]["additional"].ToString();
+                }
 
                 // The additional text is placed above page 1 only on load.
                 stage_rtf1.Text = additional + "\n" + text1;

@@ -123,6 +123,15 @@ public class Form1Tests
         });
         Assert.Equal(new[] { "One", "Two" }, new[] { current, next });
         form.Close();
+
+        // A playlist whose entries are all deleted opens with empty pages.
+        sql.sqlKomutExecute("update pl_song set ifdel = -1", "test");
+        using (var stage = new StageScreen("Bob's gig") { settingsColourChordStage = "Yellow", settingsColourTextStage = "White" })
+        {
+            Assert.Empty(TestEnv.Run(stage.Show));
+            Assert.Equal("", stage.labelCurrentSong.Text);
+            Assert.False(TestEnv.Field<Control>(stage, "btnNextSongInPlaylist").Enabled);
+        }
     }
 
     [Fact]
