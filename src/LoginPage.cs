@@ -120,13 +120,15 @@ namespace ObreZa
 					string GetData = ws.tknQuery(tokenstring); //service
 					UserInfo.user_token = tokenstring;
 
-					if (!string.IsNullOrEmpty(GetData) && GetData != "false")
+					if (!string.IsNullOrEmpty(GetData) && GetData != "false" && loginControl(GetData))
 					{
-						if (loginControl(GetData))
-						{
-							Thread thrBackgroundTasks = new Thread(new ThreadStart(formAc));
-							thrBackgroundTasks.Start();
-						}
+						BeginInvoke(new MethodInvoker(formAc));
+					}
+					else
+					{
+						// The login button opens the web login again, and the poll waits for it.
+						simpleButton1.Enabled = true;
+						timer1.Start();
 					}
 				}
 				else
@@ -138,8 +140,7 @@ namespace ObreZa
 			else
 			{
 				// Without internet, the main form opens on local data and no web check is made.
-				Thread thrBackgroundTasks = new Thread(new ThreadStart(formAc));
-				thrBackgroundTasks.Start();
+				BeginInvoke(new MethodInvoker(formAc));
 			}
 	
         }
@@ -151,8 +152,7 @@ namespace ObreZa
 			bool sync = threadSyncMethod();
 			
 			frm1 = new Form1();
-			// Hide runs on the login form's own thread; from the autoLogin thread it never returns under Mono.
-			this.Invoke(new MethodInvoker(this.Hide));
+			this.Hide();
 			this.Visible = false;
 			frm1.SYNC_STATUS = sync;
 			// Closing the main form ends the whole process, so this login form never becomes
@@ -163,7 +163,8 @@ namespace ObreZa
 
 		private void timer1_Tick(object sender, EventArgs e)
         {
-            
+            // No tick runs while this one waits for the service or shows a message.
+            timer1.Stop();
             string GetData = ws.tknQuery(tokenstring);//service
             UserInfo.user_token = tokenstring;
 
@@ -178,8 +179,10 @@ namespace ObreZa
                     // This writes the id -1 marker, so the next start takes the autoLogin path.
                     rememberMe();
                     formAc();
+                    return;
                 }
             }
+            timer1.Start();
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)

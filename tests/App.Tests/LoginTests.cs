@@ -16,6 +16,8 @@ public class LoginTests
 
     // The login ends in formAc, which shows the main window modally and exits the process when it
     // closes; this waits for that window, unhooks the exit and closes it, giving its SYNC_STATUS.
+    private static int mainWindowThread;
+
     private static Task<bool> closeMainWindow(LoginPage page)
     {
         var exit = (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), page,
@@ -28,7 +30,7 @@ public class LoginTests
                 if (main == null || !main.IsHandleCreated || !main.Visible)
                     continue;
                 bool sync = false;
-                main.Invoke((Action)(() => { main.FormClosing -= exit; sync = main.SYNC_STATUS; main.Close(); }));
+                main.Invoke((Action)(() => { main.FormClosing -= exit; sync = main.SYNC_STATUS; mainWindowThread = Thread.CurrentThread.ManagedThreadId; main.Close(); }));
                 return sync;
             }
             throw new TimeoutException("main window not shown");
@@ -82,6 +84,7 @@ public class LoginTests
         sql.sqlKomutExecute("insert into sync_time (timestamp) values ('2099-01-01 00:00:00')", "test");
         var page = new LoginPage();
         Task<bool> closed = closeMainWindow(page);
+        int loginThread = Thread.CurrentThread.ManagedThreadId;
 
         // Shown as the start shows it: with the marker the session check logs in without the browser.
         var messages = TestEnv.Run(() =>
@@ -96,6 +99,8 @@ public class LoginTests
 
         Assert.Empty(messages);
         Assert.True(await closed);
+        // The main window runs on the login screen's own thread.
+        Assert.Equal(loginThread, mainWindowThread);
         Assert.Equal(new[] { "New account song" }, rows("select title from song").Rows.Cast<DataRow>().Select(r => r[0]));
         Assert.Empty(rows("select * from playlist").Rows);
         Assert.Empty(rows("select * from pl_song").Rows);
