@@ -76,10 +76,9 @@ namespace ObreZa
 
                 //mesaj
                 String temp_mesaj = txt_message.Text.Replace("'", "''");
-                // Length is counted after quotes are doubled. For example, "it's fine" is 9
-                // characters but becomes 10, so it passes. A full 2000-character box can grow up
-                // to 4000.
-                if ((temp_mesaj == null || temp_mesaj.Equals("")) || (temp_mesaj.Length < 10))
+                // Length is counted on the text as typed, before quotes are doubled. A full
+                // 2000-character box can grow up to 4000 when sent.
+                if ((temp_mesaj == null || temp_mesaj.Equals("")) || (txt_message.Text.Length < 10))
                 {
                     MessageBox.Show(messageLeastTenChar, "ObreZa");
                     return;

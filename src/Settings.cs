@@ -74,7 +74,7 @@ namespace ObreZa
             // open after saving the language; otherwise it closes with OK.
             if (_dil != LoginPage._lang)
             {
-                if (MessageBox.Show(_dilDegisimUyarisi, "ObreZa", MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                if (MessageBox.Show(_dilDegisimUyarisi, "ObreZa", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                 {
                     // Indices follow the item order EN, DE, TR; keep this in step with getLanguage
                     // and the SelectedIndexChanged handler.
