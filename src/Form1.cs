@@ -177,6 +177,7 @@ namespace ObreZa
             else
                 return;
             fmStage.ShowDialog();
+            fmStage.Dispose();
             if (string.IsNullOrEmpty(_plName))
             {
                 listViewPlaylists.SelectedItems.Clear();
