@@ -27,7 +27,8 @@ public class LoginTests
             for (int i = 0; i < 300; i++, Thread.Sleep(100))
             {
                 Form1 main = TestEnv.Field<Form1>(page, "frm1");
-                if (main == null || !main.IsHandleCreated || !main.Visible)
+                // Mono records the window's thread just after its handle exists; until then Invoke runs here.
+                if (main == null || !main.IsHandleCreated || !main.Visible || !main.InvokeRequired)
                     continue;
                 bool sync = false;
                 main.Invoke((Action)(() => { main.FormClosing -= exit; sync = main.SYNC_STATUS; mainWindowThread = Thread.CurrentThread.ManagedThreadId; main.Close(); }));
