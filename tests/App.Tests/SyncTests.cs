@@ -101,7 +101,8 @@ public class SyncTests
             TestEnv.Run(() =>
             {
                 TestEnv.Call(window, "btn_1_Click", null, null);
-                for (var close = TestEnv.Field<Control>(window, "metroTile1"); !close.Enabled; Thread.Sleep(10))
+                var close = TestEnv.Field<Control>(window, "metroTile1");
+                for (int i = 0; i < 3000 && !close.Enabled; i++, Thread.Sleep(10))
                     Application.DoEvents();
             });
         }
