@@ -331,7 +331,6 @@ namespace ObreZa
                     _conn.sqlKomutExecute("UPDATE userlogin set token = '" + _token + "', message = '" + sqlText(UserInfo.user_message) + "' WHERE id > 0", "wsLogin 8");
                 }
 
-                UserInfo localUser = new UserInfo();
                 return true;
             }
             catch (Exception e)
@@ -410,7 +409,7 @@ namespace ObreZa
         private void loadLanguage()
         {
             Language.hashLanguages.Clear();
-            Language langs = new Language(_lang);
+            new Language(_lang);
 
             simpleButton1.Text = Language.hashLanguages["LOGINFORM_login"].ToString();
             invalidPass = Language.hashLanguages["LOGINFORM_invalid_pass"].ToString();

@@ -135,7 +135,7 @@ namespace ObreZa
 
             if (listView1.SelectedItems.Count > 0)
             {
-                int score = Convert.ToInt32(cmbScore.Text.ToString());
+                int score = Convert.ToInt32(cmbScore.Text);
 
                 var yeniSarki = yeniSarkiIsmi;
                 for (var i = 1; i < 100; ++i)
@@ -226,7 +226,6 @@ namespace ObreZa
 
             if (dtSettings.Rows.Count > 0)
             {
-                dtSettings.Rows[0]["fontcolourchord"].ToString();
                 colorStage_Chords = dtSettings.Rows[0]["stagechord"].ToString();
                 colorStage_Lyrics = dtSettings.Rows[0]["stagetext"].ToString();
             }
@@ -250,10 +249,8 @@ namespace ObreZa
                     stage_rtf5 = {Text = _listSongInfo[_index].text5},
                     stage_rtf6 = {Text = _listSongInfo[_index].text6}
                 };
-                string iii = _listSongInfo[_index].text1;
-                string iii2 = _listSongInfo[_index].text2;
-                fmStage.richTextBoxPrintCtrl1.Text = @iii;
-                fmStage.richTextBoxPrintCtrl2.Text = @iii2;
+                fmStage.richTextBoxPrintCtrl1.Text = _listSongInfo[_index].text1;
+                fmStage.richTextBoxPrintCtrl2.Text = _listSongInfo[_index].text2;
                 fmStage.ShowDialog();
                 if (fmStage.DialogResult == DialogResult.Cancel)
                 {
