@@ -58,16 +58,16 @@ namespace ObreZa
             string fontColorStageChords = colorStageChords.Color.Name;
             string fontColorStageText = colorStageText.Color.Name;
 
-            int guid;
+            int share;
 
             // The share default is stored as 1 when checked and 0 when unchecked.
             if (checkBox_share.Checked == true)
-                guid = 1;
+                share = 1;
             else
-                guid = 0;
+                share = 0;
 
             // The statement has no WHERE clause, so every row of settings receives these values.
-            _conn.sqlKomutExecute("UPDATE settings SET share = " + guid + ",fontcolourchord = '" + fontColorChords + "', stagechord ='" + fontColorStageChords + "', stagetext = '" + fontColorStageText + "'",
+            _conn.sqlKomutExecute("UPDATE settings SET share = " + share + ",fontcolourchord = '" + fontColorChords + "', stagechord ='" + fontColorStageChords + "', stagetext = '" + fontColorStageText + "'",
                 "Settings - btnSAVE_Click");
 
             // _dil differs only if the selection changed since Load. In that case the dialog stays

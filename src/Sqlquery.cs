@@ -25,7 +25,7 @@ namespace ObreZa
         /// from it, so the file has to sit in db/db081017.s3db under the directory the process was
         /// started from.
         /// </summary>
-        private string qq = System.Environment.CurrentDirectory;
+        private string workingDirectory = System.Environment.CurrentDirectory;
         private acarws ws = new acarws();
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace ObreZa
             {
                 // Open() is unconditional, so the connection must be closed on entry. Every method
                 // closes it in finally to keep that true.
-                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(qq, "db", "db081017.s3db") + ";";
+                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(workingDirectory, "db", "db081017.s3db") + ";";
                 conn.Open();
                 SQLiteDataAdapter da = new SQLiteDataAdapter();
                 da.SelectCommand = new SQLiteCommand(sqlkomut, conn);
@@ -75,7 +75,7 @@ namespace ObreZa
         {
             try
             {
-                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(qq, "db", "db081017.s3db") + ";";
+                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(workingDirectory, "db", "db081017.s3db") + ";";
                 if (conn.State == ConnectionState.Closed)
                 {
                     conn.Open();
@@ -121,7 +121,7 @@ namespace ObreZa
         {
             try
             {
-                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(qq, "db", "db081017.s3db") + ";";
+                conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(workingDirectory, "db", "db081017.s3db") + ";";
                 conn.Open();
                 SQLiteDataAdapter da = new SQLiteDataAdapter();
                 komut.Connection = conn;
