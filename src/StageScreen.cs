@@ -2,7 +2,6 @@ using MetroFramework.Forms;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace ObreZa
@@ -430,9 +429,9 @@ namespace ObreZa
         {
             // The visible text is parsed again so chords are found in whatever page and font are
             // now shown.
-            songBK1 = new Song(richTextBoxPrintCtrl1.Text.Split('\n').ToArray());
+            songBK1 = new Song(richTextBoxPrintCtrl1.Text.Split('\n'));
             songBK1.displaySong(richTextBoxPrintCtrl1, Color.FromName(settingsColourTextStage), Color.FromName(settingsColourChordStage), FontStyle.Regular, FontStyle.Bold);
-            songBK2 = new Song(richTextBoxPrintCtrl2.Text.Split('\n').ToArray());
+            songBK2 = new Song(richTextBoxPrintCtrl2.Text.Split('\n'));
             songBK2.displaySong(richTextBoxPrintCtrl2, Color.FromName(settingsColourTextStage), Color.FromName(settingsColourChordStage), FontStyle.Regular, FontStyle.Bold);
 
         }
@@ -512,12 +511,12 @@ namespace ObreZa
         private void ScanChordsClick()
         {
             // Each page is parsed on its own, line by line, split on '\n'.
-            song1 = new Song(stage_rtf1.Text.Split('\n').ToArray());
-            song2 = new Song(stage_rtf2.Text.Split('\n').ToArray());
-            song3 = new Song(stage_rtf3.Text.Split('\n').ToArray());
-            song4 = new Song(stage_rtf4.Text.Split('\n').ToArray());
-            song5 = new Song(stage_rtf5.Text.Split('\n').ToArray());
-            song6 = new Song(stage_rtf6.Text.Split('\n').ToArray());
+            song1 = new Song(stage_rtf1.Text.Split('\n'));
+            song2 = new Song(stage_rtf2.Text.Split('\n'));
+            song3 = new Song(stage_rtf3.Text.Split('\n'));
+            song4 = new Song(stage_rtf4.Text.Split('\n'));
+            song5 = new Song(stage_rtf5.Text.Split('\n'));
+            song6 = new Song(stage_rtf6.Text.Split('\n'));
 
 
         }

@@ -46,7 +46,7 @@ namespace ObreZa
 
             // Selects all live songs regardless of timestamp, for the full comparison in
             // reverseSync.
-            dt = _conn.verigetir("SELECT * FROM song WHERE ifdelsong = " + 1 , "getJsonAllSongs");
+            dt = _conn.verigetir("SELECT * FROM song WHERE ifdelsong = 1", "getJsonAllSongs");
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -77,7 +77,7 @@ namespace ObreZa
         public string getJsonAllPlaylists()
         {
             var jsonData = "";
-            System.Data.DataTable dt = _conn.islemYap("SELECT playlist FROM playlist WHERE ifdelpl = " + 1 , "getJsonAllPlaylists");
+            System.Data.DataTable dt = _conn.islemYap("SELECT playlist FROM playlist WHERE ifdelpl = 1", "getJsonAllPlaylists");
             if (dt.Rows.Count > 0)
             {
                 foreach (System.Data.DataRow dr in dt.Rows)
@@ -91,7 +91,7 @@ namespace ObreZa
         public string getJsonAllPlSongs()
         {
             var jsonData = "";
-            System.Data.DataTable dt = _conn.islemYap("SELECT title, plname, seqno FROM pl_song WHERE ifdel = " + 1 , "getJsonAllPlSongs");
+            System.Data.DataTable dt = _conn.islemYap("SELECT title, plname, seqno FROM pl_song WHERE ifdel = 1", "getJsonAllPlSongs");
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -273,7 +273,7 @@ namespace ObreZa
         {
             //Warnung wegen Threading im Backend hierdurch eliminieren
             Control.CheckForIllegalCrossThreadCalls = false;
-            //Kullanýcý bilgilerini al
+            //Kullanıcı bilgilerini al
             _userid = UserInfo.user_id;
             _usern = UserInfo.user_name;
             _usertkn = UserInfo.user_token;
@@ -312,7 +312,7 @@ namespace ObreZa
             //internetkontrolu
             if (Session.HAS_CONNECTION)
             {
-                //zaman bilgisini al, son ne zaman yapýlmýþ
+                //zaman bilgisini al, son ne zaman yapılmış
                 var dt = _conn.getSyncTime();
                 if (dt.Rows.Count > 0)
                 {
@@ -357,13 +357,13 @@ namespace ObreZa
             {
                 reverseSync();
                 //exceptiondan gönder.
-                var hatalý_json_alanlar = "dataADD :\n" + jsonDataAdd
+                var hatalı_json_alanlar = "dataADD :\n" + jsonDataAdd
                                 + "\n-----\n" + "playlistADD :\n" + jsonDataPlaylist
                                 + "\n-----\n" + "plSongADD :\n" + jsonDataPL
                                 + "\n-----\n" + "dataDEL :\n" + jsonDataDel
                                 + "\n-----\n" + "playlistDEL :\n" + jsonDataPlaylistDel
                                 + "\n-----\n" + "plSongDEL :\n" + jsonDataPlSongDel;
-                ws.clientException(_userid, hatalý_json_alanlar, "WINDOWS " + System.Environment.MachineName);
+                ws.clientException(_userid, hatalı_json_alanlar, "WINDOWS " + System.Environment.MachineName);
                 return false;
             }
         }
@@ -590,7 +590,7 @@ namespace ObreZa
             // current time becomes the new sync point.
             if (String.IsNullOrEmpty(jsonDataAdd + jsonDataPlaylist + jsonDataPL + jsonDataDel + jsonDataPlaylistDel + jsonDataPlSongDel))
             {
-                //güncel zamaný al sql sync_time tablosuna i_u
+                //güncel zamanı al sql sync_time tablosuna i_u
                 string tS = ws.getTS();
                 CC_Time.CC_TS = tS;
                 _conn.sqlKomutExecute("insert into sync_time (timestamp) VALUES ('" + escapeSqlText(tS) + "')", "insertSongToWS 0");
@@ -619,7 +619,7 @@ namespace ObreZa
                 syncState = false;
                 return;
             }
-            //Hata bilgisi burada dönüyormuþ !!
+            //Hata bilgisi burada dönüyormuş !!
             try
             {
                 DateTime tS;
@@ -629,7 +629,7 @@ namespace ObreZa
                 if (DateTime.TryParse(result, out tS))
                 {
                     //DateTime result bekleniyor !!
-                    //güncel zamaný al sql sync_time tablosuna i_u
+                    //güncel zamanı al sql sync_time tablosuna i_u
                     _conn.sqlKomutExecute("insert into sync_time (timestamp) VALUES ('" + escapeSqlText(result) + "')", "insertSongToWs 1");
                     CC_Time.CC_TS = result;
                     //element deleted?
@@ -713,7 +713,7 @@ namespace ObreZa
             if (Session.internetKontrol())
             {
                 Thread threadSenkron = new Thread(new ThreadStart(otoSenkronBaslat));
-                //yeni thread özelinde çalýþýyor
+                //yeni thread özelinde çalışıyor
                 threadSenkron.Start();
             }
         }
